@@ -4,7 +4,7 @@ using WebApplicationCore.NetCore.Model;
 
 namespace WebApplicationCore.NetCore.BusinessLogic
 {
-    public class ContactBusinessLogic
+    public class ContactBusinessLogic : IContactBusinessLogic
     {
         public ContactBusinessLogic()
         {
