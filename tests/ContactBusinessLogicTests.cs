@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using WebApplicationCore.NetCore.BusinessLogic;
 using WebApplicationCore.NetCore.Model;
 using Xunit;
@@ -30,6 +31,8 @@ namespace WebApplicationCore.NetCore.Tests
             Assert.Equal(next, created.ContactId);
             Assert.Same(created, contacts.GetContacts().Last());
             contacts.DeleteContact(created.ContactId);
+            var work = Enumerable.Range(0, 2).Select(t => Task.Factory.StartNew(() => Enumerable.Range(0, 5000).Select(i => contacts.CreateContact(new Contact())).ToList(), TaskCreationOptions.LongRunning)).ToList();
+            Assert.All(work.SelectMany(w => w.Result), c => Assert.True(contacts.DeleteContact(c.ContactId)));
         }
 
         [Fact]

@@ -11,7 +11,10 @@ namespace WebApplicationCore.NetCore.BusinessLogic
         }
         public Contact GetContact(int contactId)
         {
-            return Contacts.FirstOrDefault(c => c.ContactId == contactId);
+            lock (Contacts)
+            {
+                return Contacts.FirstOrDefault(c => c.ContactId == contactId);
+            }
         }
         public List<Contact> GetContacts()
         {
@@ -19,45 +22,54 @@ namespace WebApplicationCore.NetCore.BusinessLogic
         }
         public Contact CreateContact(Contact contact)
         {
-            contact.ContactId = Contacts.Count == 0 ? 1 : Contacts.Max(c => c.ContactId) + 1;
-            Contacts.Add(contact);
-            return contact;
+            lock (Contacts)
+            {
+                contact.ContactId = Contacts.Count == 0 ? 1 : Contacts.Max(c => c.ContactId) + 1;
+                Contacts.Add(contact);
+                return contact;
+            }
         }
         public bool UpdateContact(Contact contact)
         {
-            bool hasUpdated = false;
-
-            var existingContact = GetContact(contact.ContactId);
-            if(existingContact != null)
+            lock (Contacts)
             {
-                existingContact.Address1 = contact.Address1;
-                existingContact.Address2 = contact.Address2;
-                existingContact.City = contact.City;
-                existingContact.ContactNumber = contact.ContactNumber;
-                existingContact.Country = contact.Country;
-                existingContact.Email = contact.Email;
-                existingContact.Name = contact.Name;
-                existingContact.ProvinceState = contact.ProvinceState;
-                existingContact.WebSite = contact.WebSite;
-                existingContact.ZipPostalCode = contact.ZipPostalCode;
+                bool hasUpdated = false;
 
-                hasUpdated = true;
+                var existingContact = GetContact(contact.ContactId);
+                if(existingContact != null)
+                {
+                    existingContact.Address1 = contact.Address1;
+                    existingContact.Address2 = contact.Address2;
+                    existingContact.City = contact.City;
+                    existingContact.ContactNumber = contact.ContactNumber;
+                    existingContact.Country = contact.Country;
+                    existingContact.Email = contact.Email;
+                    existingContact.Name = contact.Name;
+                    existingContact.ProvinceState = contact.ProvinceState;
+                    existingContact.WebSite = contact.WebSite;
+                    existingContact.ZipPostalCode = contact.ZipPostalCode;
+
+                    hasUpdated = true;
+                }
+
+                return hasUpdated;
             }
-
-            return hasUpdated;
         }
 
         public bool DeleteContact(int contactId)
         {
-            bool hasDeleted = false;
-            var existingContact = Contacts.FirstOrDefault(c => c.ContactId == contactId);
-            if (existingContact != null)
+            lock (Contacts)
             {
-                Contacts.Remove(existingContact);
-                hasDeleted = true;
-            }
+                bool hasDeleted = false;
+                var existingContact = Contacts.FirstOrDefault(c => c.ContactId == contactId);
+                if (existingContact != null)
+                {
+                    Contacts.Remove(existingContact);
+                    hasDeleted = true;
+                }
 
-            return hasDeleted;
+                return hasDeleted;
+            }
         }
 
         private static List<Contact> Contacts { get; set; } = new List<Contact>() {
