@@ -1,4 +1,4 @@
-#:project ../002_WebApplicationCoreNetCoreBusines
+#:project ../WebApplicationCore.NetCore.BusinessLogic
 using System;
 using WebApplicationCore.NetCore.BusinessLogic;
 using WebApplicationCore.NetCore.Model;
